@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using EAM_Tasktray_Tool;
+using ExaltAccountManager.Properties;
 
 namespace Example
 {
@@ -12,7 +13,7 @@ namespace Example
         {
             Application.EnableVisualStyles();
 
-            Form form = new Form { Text = "EAM_ProgressBar", ClientSize = new Size(320, 80) };
+            Form form = new Form { Text = "EAM_ProgressBar", ClientSize = new Size(320, 190) };
             EAM_ProgressBar bar = new EAM_ProgressBar
             {
                 Location = new Point(20, 20),
@@ -23,6 +24,15 @@ namespace Example
                 ForeColor = Color.FromArgb(230, 81, 0)
             };
             form.Controls.Add(bar);
+
+            PictureBox logo = new PictureBox
+            {
+                Location = new Point(20, 64),
+                SizeMode = PictureBoxSizeMode.AutoSize,
+                BorderStyle = BorderStyle.FixedSingle,
+                Image = Resources.Logo_100x100
+            };
+            form.Controls.Add(logo);
 
             Application.Run(form);
         }
