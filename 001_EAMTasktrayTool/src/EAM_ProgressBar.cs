@@ -40,11 +40,13 @@ namespace EAM_Tasktray_Tool
                     if (rectBorder.Width == 0) rectBorder.Width = 1; // Can't draw rec with width of 0.
 
                     // Draw the progress.
-                    LinearGradientBrush br = new LinearGradientBrush(rectBorder, this.BackColor,
-                        this.ForeColor, LinearGradientMode.Vertical);
-                    // Drawn at (2, 2) because Inflate moved the rectangle inside the two-pixel
-                    // border.
-                    offScreen.FillRectangle(br, 2, 2, rectBorder.Width, rectBorder.Height);
+                    using (LinearGradientBrush br = new LinearGradientBrush(rectBorder, this.BackColor,
+                        this.ForeColor, LinearGradientMode.Vertical))
+                    {
+                        // Drawn at (2, 2) because Inflate moved the rectangle inside the two-pixel
+                        // border.
+                        offScreen.FillRectangle(br, 2, 2, rectBorder.Width, rectBorder.Height);
+                    }
 
                     // Draw the off-screen bitmap onto the control.
                     e.Graphics.DrawImage(offScreenImage, 0, 0);
